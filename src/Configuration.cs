@@ -297,17 +297,14 @@ namespace GaldaLin
 					for (int ss=0;ss<=Inpconfig[1];ss++)
 					{
 						int iOpsPtr = (cBytes[Start] << 8) + cBytes[Start + 1];
-						if ((Start + 2) < OpsStart)
-						{
-							// The operation count of a state is the difference to the next state's
-							// pointer. Each state's ops are bounded by the next pointer only while
-							// it still lies inside the state table, so the final state entry is
-							// not shown.
-							int numOps = ((cBytes[Start + 2] << 8) + cBytes[Start + 3]) - iOpsPtr;
-							byte[] theOps = new byte[numOps];
-							Array.Copy(cBytes,iOpsPtr + OpsStart,theOps,0,numOps);
-							n1.Nodes.Add("Op" + ss.ToString() + " : " + HexString(theOps));
-						}
+						// The operation count of a state is the difference to the next state's
+						// pointer while that lies inside the state table; the final state entry
+						// is bounded by the end of the operations table, where the TA table starts.
+						int iNextPtr = ((Start + 2) < OpsStart) ? (cBytes[Start + 2] << 8) + cBytes[Start + 3] : TAStart - OpsStart;
+						int numOps = iNextPtr - iOpsPtr;
+						byte[] theOps = new byte[numOps];
+						Array.Copy(cBytes,iOpsPtr + OpsStart,theOps,0,numOps);
+						n1.Nodes.Add("Op" + ss.ToString() + " : " + HexString(theOps));
 						Start += 2;
 					}
 				}

@@ -247,5 +247,25 @@ namespace GaldaLin
 			SetupDiDestroyDeviceInfoList(DeviceInfoSet);
 			return DeviceFound;
 		}
+
+		/// <summary>
+		/// Writes one report (byte 0 is the report id) to the open device handle.
+		/// </summary>
+		unsafe public void Write(byte[] report)
+		{
+			int written = 0;
+			fixed (byte* p = report)
+				WriteFile(HIDHandle, p, report.Length, &written, 0);
+		}
+
+		/// <summary>
+		/// Reads one report from the open device handle into report.
+		/// </summary>
+		unsafe public void Read(byte[] report)
+		{
+			int read = 0;
+			fixed (byte* p = report)
+				ReadFile(HIDHandle, p, report.Length, &read, 0);
+		}
 	}
 }

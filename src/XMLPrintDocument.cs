@@ -16,7 +16,7 @@ namespace GaldaLin
 		private System.Drawing.Font    printFont   = null;
 		private System.Drawing.Font    headerFont  = null;
 		private XmlText		  xmlText     = null;
-		private int           InputIndex  = 1;
+		private int           InputIndex  = 0;
 		
 		public XMLPrintDocument(XmlText xmlText, Inputs inputs)
 		{
@@ -32,7 +32,7 @@ namespace GaldaLin
 			headerFont  = new System.Drawing.Font("Arial", 12, System.Drawing.FontStyle.Bold);
 			// Reset here so a second print or preview of the same document starts again from the
 			// first entry.
-			InputIndex  = 1;
+			InputIndex  = 0;
 		}
 		
 		protected override void OnPrintPage(System.Drawing.Printing.PrintPageEventArgs ev)

@@ -363,6 +363,7 @@ namespace GaldaLin
 			this.button1.Size = new System.Drawing.Size(72, 24);
 			this.button1.TabIndex = 29;
 			this.button1.Text = "Priorities";
+			this.button1.Click += new System.EventHandler(this.ViewButtons_Click);
 			// 
 			// frmDebug
 			// 
@@ -486,7 +487,7 @@ namespace GaldaLin
 		{
 			listBox1.BringToFront();
 			// The button caption is passed as the view selector, so renaming the InputConfig,
-			// Input States, Operations, TA or All Tables captions changes which table
+			// Priorities, Input States, Operations, TA or All Tables captions changes which table
 			// Configuration.View shows.
 			configuration.View(((Button)sender).Text, listBox1);
 		}

@@ -127,8 +127,9 @@ namespace GaldaLin{
 			// SelectedIndex is -1 when nothing is chosen; the button is normally disabled then, so
 			// this branch only guards the case.
 			if(clbConfigurations.SelectedIndex != -1){
-				// The form is hidden rather than closed, so the owner can show it again.
-				Hide();
+				// Ending the dialog re-enables its owner; the form is not disposed, so it can be
+				// shown again.
+				DialogResult = DialogResult.OK;
 				if(configurationSelected != null)
 					configurationSelected(clbConfigurations.SelectedIndex);
 			}else{

@@ -129,9 +129,9 @@ namespace GaldaLin
 					try
 					{
 						int index;
-						// The template is stored by file name only, so the startup folder is
-						// prepended to match the full paths in templates.
-						index = templates.IndexOf(Application.StartupPath + @"\" + fileReader.Template);
+						// The template is stored by its bare name, as LoadConfigs keeps it in
+						// templates.
+						index = templates.IndexOf(fileReader.Template);
 						if (index != -1)
 						{
 							// The template is applied before reading the file, so the inputs and
@@ -758,10 +758,9 @@ namespace GaldaLin
 			}
 			else
 			{
-				// The Default lookup uses a full path ending in .tpl, unlike the raw name read
-				// from the device above.
+				// The Default lookup uses the bare name, as the name read from the device above.
 				templateName = "Default";
-				ConfigurationSelected(templates.IndexOf(Application.StartupPath + @"\" + templateName + ".tpl"));
+				ConfigurationSelected(templates.IndexOf(templateName));
 			}
 		}
 

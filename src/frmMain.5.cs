@@ -166,12 +166,12 @@ namespace GaldaLin
 		}
 		
 		/// <summary>
-		/// Split always returns at least one element, so a name without backslashes comes back
-		/// unchanged. For example, "C:\x\Three Line TA" gives "Three Line TA".
+		/// Split always returns at least one element, so a name without separators comes back
+		/// unchanged. For example, "C:\x\Three Line TA" and "/x\/Three Line TA" give "Three Line TA".
 		/// </summary>
 		internal static string RemoveFilePath(string nameWithPath)
 		{
-			string[] parts = nameWithPath.Split(new char[]{'\\'});
+			string[] parts = nameWithPath.Split(new char[]{'\\', '/'});
 			if(parts.Length > 0)
 				return parts[parts.Length - 1];
 			return "";
@@ -209,7 +209,7 @@ namespace GaldaLin
 			{
 				
 				((MenuItem)sender).Checked = true;
-				string filename = "\\images\\";
+				string filename = Path.DirectorySeparatorChar + "images" + Path.DirectorySeparatorChar;
 				
 				// All inputs share one SizeScale, so only the first control is read. An empty
 				// picture box throws here, and the catch below reports it.
