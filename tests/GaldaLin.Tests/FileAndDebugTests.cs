@@ -88,14 +88,13 @@ namespace GaldaLin.Tests
 			using (Bitmap bitmap = new Bitmap(850, 1100))
 			using (Graphics g = Graphics.FromImage(bitmap))
 			{
-				Type t = typeof(XMLPrintDocument);
-				t.GetMethod("OnBeginPrint", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(document, new object[] { new PrintEventArgs() });
+				Ui.Call(document, "OnBeginPrint", new PrintEventArgs());
 				int pages = 0;
 				PrintPageEventArgs e;
 				do
 				{
 					e = new PrintPageEventArgs(g, new Rectangle(50, 50, 750, pageHeight), new Rectangle(0, 0, 850, 1100), null);
-					t.GetMethod("OnPrintPage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(document, new object[] { e });
+					Ui.Call(document, "OnPrintPage", e);
 					pages++;
 				} while (e.HasMorePages && pages < 100);
 				return pages;
