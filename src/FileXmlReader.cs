@@ -19,7 +19,9 @@ namespace GaldaLin
 				string xn = ((System.Xml.XmlNode) x.Attributes["name"]).Value;
 				string xv =XmlCommon.GetNodeValue(x);
 				Type t = i.GetType();
-				t.GetField(xn).SetValue(i,Convert.ChangeType(xv, t.GetField(xn).FieldType));
+				// A setting that is no field here (a file from another version) is skipped.
+				if (t.GetField(xn) != null)
+					t.GetField(xn).SetValue(i,Convert.ChangeType(xv, t.GetField(xn).FieldType));
 			}
 		}
 

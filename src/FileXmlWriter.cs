@@ -29,7 +29,7 @@ namespace GaldaLin
 			
 			Type type = typeof(Input);
 			// Field names are written as the Setting names. The reader assigns them back by the
-			// same names, so renaming a public Input field breaks older saved files.
+			// same names, so renaming a public Input field loses that setting from older saved files.
 			FieldInfo[] fields = type.GetFields();
 
 			foreach(Input i in inputs)

@@ -7,7 +7,7 @@ namespace GaldaLin
 {
 	/// <summary>
 	/// Finds a HID interface whose vendor and product IDs match, and keeps a handle to it open.
-	/// DeviceFound and Version are only set when a match is found.
+	/// DeviceFound tells whether the last Find matched. Version is only set when a match is found.
 	/// </summary>
 	public class HidDeviceFinder
 	{
@@ -158,6 +158,7 @@ namespace GaldaLin
 
 			HIDD_ATTRIBUTES HIDAttributes = new HIDD_ATTRIBUTES();
 			byte[] DetailDataBuffer=null;
+			DeviceFound=false;
 
 			// The HID class GUID is filled into HIDGuid here. Both the class-device query and the
 			// interface enumeration below depend on it.

@@ -30,17 +30,17 @@ namespace GaldaLin
 		}
 
 		/// <summary>
-		/// If Default.tpl fails to load, the error is swallowed, and inputs and characterization
-		/// are left unassigned as well.
+		/// If Default.tpl fails to load, the error is swallowed; inputs and characterization are
+		/// assigned before the load, so they are set either way.
 		/// </summary>
 		public InputXmlReader(Inputs inputs, Characterization characterization)
 		{
 			this.xmldoc = new XmlDocument();
+			this.inputs = inputs;
+			this.characterization = characterization;
 			try
 			{
 				this.xmldoc.Load(Application.StartupPath+"\\Default.tpl");
-				this.inputs = inputs;
-				this.characterization = characterization;
 			}
 			catch
 			{
@@ -51,11 +51,11 @@ namespace GaldaLin
 		public InputXmlReader(Inputs inputs, Characterization characterization, string fileName)
 		{
 			this.xmldoc = new XmlDocument();
+			this.inputs = inputs;
+			this.characterization = characterization;
 			try
 			{
 				this.xmldoc.Load(fileName);
-				this.inputs = inputs;
-                this.characterization = characterization;
 			}
 			catch(Exception ex)
 			{

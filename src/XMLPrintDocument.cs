@@ -64,8 +64,9 @@ namespace GaldaLin
 					
 					// The block is drawn only if all of it fits: header, function and
 					// configuration text, plus four text-line gaps (one after the header, one
-					// after the function, two after the configuration).
-					if (headerHeight + (textHeight * 4) + funcHeight + confHeight + lineY < (ev.MarginBounds.Height + ev.MarginBounds.Top))
+					// after the function, two after the configuration). A block taller than the
+					// page is drawn, cut at the page's end, when it is first on its page.
+					if (lineY == ev.MarginBounds.Top || headerHeight + (textHeight * 4) + funcHeight + confHeight + lineY < (ev.MarginBounds.Height + ev.MarginBounds.Top))
 					{
 						ev.Graphics.DrawString(inputs[InputIndex].Text, headerFont, Brushes.Black, ev.MarginBounds.Left, lineY, f);
 						

@@ -187,6 +187,7 @@ namespace GaldaLin
 				FileXmlWriter fileWriter = new FileXmlWriter(saveFileDialog1.FileName);
 				Text = "GaldaLin " + ixr.GetVersion() + " - " + Path.GetFileName(saveFileDialog1.FileName);
 				fileWriter.Write(inputs, characterization);
+				this.CurrentFileName = saveFileDialog1.FileName;
 			}
 		}
 

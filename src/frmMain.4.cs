@@ -1204,7 +1204,7 @@ namespace GaldaLin
 				CurrentButton.SwitchType = 3;
 
 			// set the outlets on and off
-			if (RemoveFilePath(templates[templateIndex].ToString()) == "Three Line TA")
+			if (templateIndex >=0 && templateIndex < templates.Count && RemoveFilePath(templates[templateIndex].ToString()) == "Three Line TA")
 			{
 				// set the outlets on and off
 				CurrentButton.Relay1 = btnOutlet1.Checked;

@@ -35,7 +35,7 @@ namespace GaldaLin
 			}
 			// Compares only the part after the last backslash, so a full path and a bare name give
 			// the same result.
-			if (RemoveFilePath(templates[templateIndex].ToString()) == "Three Line TA")
+			if (templateIndex >=0 && templateIndex < templates.Count && RemoveFilePath(templates[templateIndex].ToString()) == "Three Line TA")
 			{
 				// If no switch-type option is checked, SwitchType keeps its old value. If several
 				// are checked, the later line wins.
@@ -227,7 +227,7 @@ namespace GaldaLin
 						break;
 					case "Medium":
 						filename += "Galdalin1_5.jpg";
-						if(sizeScale > 1.5)
+						if(sizeScale >= 1.5)
 							sizeScale = (float)(1.5/sizeScale);
 						else
 							sizeScale = (float)(sizeScale*1.5);
@@ -237,7 +237,7 @@ namespace GaldaLin
 						break;
 					case "Large":
 						filename += "Galdalin2_0.jpg";
-						if(sizeScale < 2)
+						if(sizeScale <= 2)
 							sizeScale = (float)(2/sizeScale);
 						newSize = 2;
 						mnuLOSmall.Checked = false;

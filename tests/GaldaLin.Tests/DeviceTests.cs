@@ -163,6 +163,15 @@ namespace GaldaLin.Tests
 		}
 
 		[Fact]
+		public void FindLooksForTheGivenIDsOnEveryCall()
+		{
+			Ui.Device(Ui.TempFile());
+			HidDeviceFinder usb = new HidDeviceFinder();
+			Assert.True(usb.Find(0x107C, 0x0001));
+			Assert.False(usb.Find(0x107C, 0x0002));
+		}
+
+		[Fact]
 		public void NoControllerGivesTheCommException()
 		{
 			Configuration c = new Configuration();

@@ -2,6 +2,7 @@ using System;
 using System.Collections;
 using System.Drawing;
 using System.Drawing.Printing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using Xunit;
@@ -27,6 +28,8 @@ namespace GaldaLin.Tests
 				Ui.Call(f, "SetTemplateName");
 				new FileXmlWriter(file).Write(Ui.Get<Inputs>(f, "inputs"), Ui.Get<Characterization>(f, "characterization"));
 			}
+			// as from another version, with a setting that this one does not have
+			File.WriteAllText(file, File.ReadAllText(file).Replace("<Setting name=\"IsEnabled\">", "<Setting name=\"Retired\">1</Setting><Setting name=\"IsEnabled\">"));
 			using (frmMain f = Ui.Start(shown))
 			{
 				// what OpenFile does once a file is chosen
@@ -113,6 +116,8 @@ namespace GaldaLin.Tests
 				// SPARE skipped, and the same again when printed a second time
 				Assert.Equal(12, PrintPages(document, 140));
 				Assert.Equal(12, PrintPages(document, 140));
+				// a page lower than one block: each block is still printed, on a page of its own
+				Assert.Equal(12, PrintPages(document, 20));
 			}
 		}
 	}

@@ -71,6 +71,37 @@ namespace GaldaLin.Tests
 		}
 
 		[Fact]
+		public void SaveChangesWorksWhenNoProfileMatched()
+		{
+			using (frmMain f = Ui.Start("Default"))
+			{
+				// as Extract does with a profile name that this computer does not have
+				Ui.Call(f, "ConfigurationSelected", -1);
+				Input auxa = Ui.Button(f, "AUXA"), lp = Ui.Button(f, "LP");
+				Ui.Click(f, "input_Click", auxa);
+				Ui.Get<RadioButton>(f, "btnOnOff").Checked = true;
+				Ui.Get<CheckBox>(f, "chkOutlet9").Checked = true;
+				Ui.Click(f, "btnOK_Click", null);
+				Assert.Equal(1, auxa.SwitchType);
+				Assert.True(auxa.LCOut1);
+				Ui.Click(f, "input_Click", lp);
+				Ui.Get<CheckBox>(f, "chkOutlet10").Checked = true;
+				Ui.Click(f, "btnOK_Click", null);
+				Assert.True(lp.LCOut2);
+			}
+		}
+
+		[Fact]
+		public void AProfileThatFailsToLoadLeavesTheReaderItsSettings()
+		{
+			Characterization system = new Characterization();
+			InputXmlReader reader = new InputXmlReader(new Inputs(), system, Ui.TempFile());
+			// the traffic patterns are read from their own files, against the system settings
+			Assert.True(reader.LoadTAXmlDoc("Sequence to Triple Flash"));
+			Assert.Equal(new object[] { "64", "1", "2", "3", "4", "5", "66", "1" }, reader.GetTAOperation(0).ToArray());
+		}
+
+		[Fact]
 		public void OptionsProfilesSwitchesToThreeLineTA()
 		{
 			using (frmMain f = Ui.Start("Default"))
@@ -98,8 +129,13 @@ namespace GaldaLin.Tests
 				Ui.Click(f, "mnuLayoutSize_Click", Ui.Get<MenuItem>(f, "mnuLOMedium"));
 				Assert.Equal(676, picture.Image.Width);
 				Assert.Equal(new System.Drawing.Rectangle(126, 18, 90, 42), man.Bounds);
+				// choosing the size that is already shown changes nothing
+				Ui.Click(f, "mnuLayoutSize_Click", Ui.Get<MenuItem>(f, "mnuLOMedium"));
+				Assert.Equal(new System.Drawing.Rectangle(126, 18, 90, 42), man.Bounds);
 				Ui.Click(f, "mnuLayoutSize_Click", Ui.Get<MenuItem>(f, "mnuLOLarge"));
 				Assert.Equal(902, picture.Image.Width);
+				Assert.Equal(new System.Drawing.Rectangle(168, 24, 120, 56), man.Bounds);
+				Ui.Click(f, "mnuLayoutSize_Click", Ui.Get<MenuItem>(f, "mnuLOLarge"));
 				Assert.Equal(new System.Drawing.Rectangle(168, 24, 120, 56), man.Bounds);
 				Ui.Click(f, "mnuLayoutSize_Click", Ui.Get<MenuItem>(f, "mnuLOSmall"));
 				Assert.Equal(451, picture.Image.Width);
