@@ -372,13 +372,13 @@ namespace GaldaLin
 		/// <returns></returns>
 		public bool OpenFromFile(string s)
 		{
+			StreamReader sr = null;
 			try
 			{
-				// Clears every byte except the last one (the bound is the upper index, compared
-				// with <).
-				for (int i=0;i<cBytes.GetUpperBound(0);i++) cBytes[i] = 0;
+				// Clears every byte, up to and including the upper index.
+				for (int i=0;i<=cBytes.GetUpperBound(0);i++) cBytes[i] = 0;
 				MaxAddress = 0;
-				StreamReader sr = File.OpenText(s);
+				sr = File.OpenText(s);
 				string l;
 				while((l=sr.ReadLine()) != null)
 				{
@@ -394,7 +394,7 @@ namespace GaldaLin
 				cBytes[3] = (byte) (c & 0xff);
 				return true;
 			}
-			catch (Exception){return false;}
+			catch (Exception){if (sr != null) sr.Close(); return false;}
 		}
 
 		/// <summary>
