@@ -979,7 +979,7 @@ namespace GaldaLin
 			}
 			else
 			{
-				taIxr.charaterization = characterization;
+				taIxr.Characterization = characterization;
 				// Calculate TaOps from the individual TA XML Description
 				numTAPatterns = taIxr.GetNumberOfTAPatterns();
 				iTAOpsPointer = numTAPatterns * 2;
@@ -1119,7 +1119,7 @@ namespace GaldaLin
 			Transfer,
 			Extract
 		}
-		internal eCommunicationMode ComminucationMode
+		internal eCommunicationMode CommunicationMode
 		{
 			get { return _communicationMode; }
 			set { _communicationMode = value; }

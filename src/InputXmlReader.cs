@@ -63,7 +63,7 @@ namespace GaldaLin
 			}
 		}
 
-		public Characterization charaterization
+		public Characterization Characterization
 		{
 			set
 			{
@@ -308,16 +308,16 @@ namespace GaldaLin
 		/// </summary>
 		Input MakeInput(string classtype)
 		{
-			Assembly assmbly= null;
+			Assembly assembly= null;
 			try
 			{
-				assmbly = Assembly.Load("GaldaLin");
+				assembly = Assembly.Load("GaldaLin");
 			}
 			catch (System.IO.FileNotFoundException exc)
 			{
 				MessageBox.Show(exc.Message);
 			}
-			Type oType = assmbly.GetType("GaldaLin."+classtype);
+			Type oType = assembly.GetType("GaldaLin."+classtype);
 			return (Input) Activator.CreateInstance(oType);
 		}
 

@@ -243,14 +243,14 @@ namespace GaldaLin
 			}
 			// The mode is set before frmTransfer is created, since the same form is used for both
 			// directions.
-			configuration.ComminucationMode = Configuration.eCommunicationMode.Transfer;
+			configuration.CommunicationMode = Configuration.eCommunicationMode.Transfer;
 			frmTransfer form = new frmTransfer(configuration, inputs, ixr, taIxr, characterization, BuildBitFields());
 			form.ShowDialog();
 		}
 
 		private void Extract()
 		{
-			configuration.ComminucationMode = Configuration.eCommunicationMode.Extract;
+			configuration.CommunicationMode = Configuration.eCommunicationMode.Extract;
 			frmTransfer form = new frmTransfer(configuration, inputs, ixr, taIxr, characterization);
 			form.ShowDialog();
 			// Runs after the dialog closes, whether or not data arrived. An empty result loads the
@@ -297,7 +297,7 @@ namespace GaldaLin
 					name = "system configuration";
 				else 
 					name = this.CurrentButton.Text;
-				if (supressSaveMessage == false)
+				if (suppressSaveMessage == false)
 				{
 					if (MessageBox.Show("Save changes to " + name + "?", "GaldaLin", MessageBoxButtons.YesNo) == DialogResult.Yes)
 					{
@@ -516,7 +516,7 @@ namespace GaldaLin
 		/// past the end of the array, or a firmware string that Version cannot parse, is swallowed
 		/// by the inner catch, so fields decoded up to that point are kept.
 		/// </summary>
-		private void LoadBitFields(byte[] retreivedValues)
+		private void LoadBitFields(byte[] retrievedValues)
 		{
 			// this code was causing an exception because firmware versions could vary between
 			// the template and what is in the target device.. e.g. older firmware
@@ -526,27 +526,27 @@ namespace GaldaLin
 			string templateName = "";
 			string firmware = "";
 			int i = 1;
-			if (retreivedValues.Length > 0)
+			if (retrievedValues.Length > 0)
 			{
 				// grab the template and firmware
 				i = 0;
 				for (; i < 7; i++)
 				{
-					char c = (char)(retreivedValues[i]);
+					char c = (char)(retrievedValues[i]);
 					if (!char.IsDigit(c) && c != '.') break;
 					firmware = firmware + c;
 				}
 				// Skips the byte that ended the firmware. When all 7 firmware bytes were used, i
 				// becomes 8, just past the length byte at index 7.
 				i++;
-				// The template name is stored in retreivedValues[7]. With i = 8 and a stored
+				// The template name is stored in retrievedValues[7]. With i = 8 and a stored
 				// length of 20, endOfString is 28 and the loop copies bytes 8 to 26, 19
 				// characters, so the last counted byte is skipped. The button data then starts at
 				// index 27.
-				int endOfString = i + retreivedValues[7]; // where the file path ends
+				int endOfString = i + retrievedValues[7]; // where the file path ends
 				while (i < endOfString - 1)
 				{
-					templateName = templateName + (char)(retreivedValues[i++]); // store the template name
+					templateName = templateName + (char)(retrievedValues[i++]); // store the template name
 				}
 				
 				// The template must be selected before the per-button bytes are applied, because
@@ -559,16 +559,16 @@ namespace GaldaLin
 					{
 						// Makes input_Click commit the shared controls without asking, once for
 						// every button in the loop below.
-						supressSaveMessage = true;
+						suppressSaveMessage = true;
 						foreach(Input input in inputs)
 						{
 							// Per button, 13 bytes in the same order as BuildBitFields: three
 							// combo indexes, then ten flag bytes read from bit 0 upward. For
 							// example, 12 inputs consume 156 bytes.
-							cboTANumberOfLamps.SelectedIndex = retreivedValues[i++];
-							cboTALEDLamp.SelectedIndex = retreivedValues[i++];
-							cboActivityTone.SelectedIndex = retreivedValues[i++];
-							byte b = retreivedValues[i++];
+							cboTANumberOfLamps.SelectedIndex = retrievedValues[i++];
+							cboTALEDLamp.SelectedIndex = retrievedValues[i++];
+							cboActivityTone.SelectedIndex = retrievedValues[i++];
+							byte b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnHRAirHorn.Checked = true; else btnHRAirHorn.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnHRRStop.Checked = true; else btnHRRStop.Checked = false;
@@ -582,7 +582,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) chkOutlet11.Checked = true; else chkOutlet11.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) chkOutlet12.Checked = true; else chkOutlet12.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnPosAct.Checked = true; else btnPosAct.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnGndAct.Checked = true; else btnGndAct.Checked = false;
@@ -598,7 +598,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btn8sec.Checked = true; else btn8sec.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnSecurity.Checked = true; else btnSecurity.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnT3Piercer.Checked = true; else btnT3Piercer.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnT3LP.Checked = true; else btnT3LP.Checked = false;
@@ -614,7 +614,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btnRampStop.Checked = true; else btnRampStop.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnRampCoast.Checked = true; else btnRampCoast.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnManCycleHF.Checked = true; else btnManCycleHF.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnAirHorn.Checked = true; else btnAirHorn.Checked = false;
@@ -630,7 +630,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btnMan8sec.Checked = true; else btnMan8sec.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnManMomentary.Checked = true; else btnManMomentary.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnSlideNone.Checked = true; else btnSlideNone.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnSirenAct.Checked = true; else btnSirenAct.Checked = false;
@@ -646,7 +646,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btnFlash2.Checked = true; else btnFlash2.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnFlash3.Checked = true; else btnFlash3.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnOutlet1.Checked = true; else btnOutlet1.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnOutlet2.Checked = true; else btnOutlet2.Checked = false;
@@ -662,7 +662,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btnOutlet7.Checked = true; else btnOutlet7.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnOutlet8.Checked = true; else btnOutlet8.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnOutlet9.Checked = true; else btnOutlet9.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnOutlet10.Checked = true; else btnOutlet10.Checked = false;
@@ -678,7 +678,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btnSirenMute.Checked = true; else btnSirenMute.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnSusRelay1.Checked = true; else btnSusRelay1.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnSusRelay2.Checked = true; else btnSusRelay2.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnSusRelay3.Checked = true; else btnSusRelay3.Checked = false;
@@ -694,7 +694,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btnSusRelay8.Checked = true; else btnSusRelay8.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnSusLC1.Checked = true; else btnSusLC1.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnSusLC2.Checked = true; else btnSusLC2.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnSusLC3.Checked = true; else btnSusLC3.Checked = false;
@@ -710,7 +710,7 @@ namespace GaldaLin
 							if ((b & 0x01) == 0x01) btnSW8_Off.Checked = true; else btnSW8_Off.Checked = false;
 							b >>= 1;
 							if ((b & 0x01) == 0x01) btnAUXA_Off.Checked = true; else btnAUXA_Off.Checked = false;
-							b = retreivedValues[i++];
+							b = retrievedValues[i++];
 							if ((b & 0x01) == 0x01) btnAUXB_Off.Checked = true; else btnAUXB_Off.Checked = false;
 							// Commits the freshly set controls into this input, then redisplays it
 							// so the next iteration starts from its state.
@@ -724,9 +724,9 @@ namespace GaldaLin
 						{
 							// we have an expanded TA pattern set available
 							string TA = ""; 
-							for (; i < retreivedValues.Length; i++)
+							for (; i < retrievedValues.Length; i++)
 							{
-								char c = (char)(retreivedValues[i]);
+								char c = (char)(retrievedValues[i]);
 								if (c >= 'A' && c <= 'Z' || c >= 'a' && c <= 'z' || char.IsDigit(c))
 									TA = TA + c;
 								else 
@@ -753,7 +753,7 @@ namespace GaldaLin
 				{
 					// Runs even after a swallowed failure, so later clicks prompt again and the
 					// first button is shown.
-					supressSaveMessage = false;
+					suppressSaveMessage = false;
 					input_Click(inputs[0], new EventArgs());
 				}
 			}

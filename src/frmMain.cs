@@ -183,7 +183,7 @@ namespace GaldaLin{
 		/// <summary>
 		/// Default is false, so save prompts show unless something turns this on.
 		/// </summary>
-		private bool supressSaveMessage = false;
+		private bool suppressSaveMessage = false;
 		/// <summary>
 		/// -1 means no template has been chosen yet.
 		/// </summary>

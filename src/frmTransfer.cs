@@ -48,7 +48,7 @@ namespace GaldaLin
 			this.characterization = characterization;
 
 			// Any other mode leaves the designer's "Program" captions in place.
-			switch (configuration.ComminucationMode)
+			switch (configuration.CommunicationMode)
 			{
 				case Configuration.eCommunicationMode.Extract:
 					this.Text = "Extract from GaldaLin";
@@ -82,7 +82,7 @@ namespace GaldaLin
 			// Keeps the caller's list itself, not a copy.
 			states = States;
 
-			switch (configuration.ComminucationMode)
+			switch (configuration.CommunicationMode)
 			{
 				case Configuration.eCommunicationMode.Extract:
 					this.Text = "Extract from GaldaLin";
@@ -293,7 +293,7 @@ namespace GaldaLin
 		}
 		private void btnProgram_Click(object sender, System.EventArgs e)
 		{
-			switch (configuration.ComminucationMode)
+			switch (configuration.CommunicationMode)
 			{
 				case Configuration.eCommunicationMode.Extract:
 					Extract();
