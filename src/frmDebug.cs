@@ -46,7 +46,7 @@ namespace GaldaLin
 		private System.Collections.ArrayList states = new System.Collections.ArrayList();
 		private System.Windows.Forms.Button btnVersion;
 		private Button btnCHVersion;
-		private Button button1;
+		private Button btnViewPriorities;
 		private System.ComponentModel.Container components = null;
 
 		public frmDebug(Configuration configuration, InputXmlReader ixr, InputXmlReader taIxr, Inputs inputs, Characterization characterization)
@@ -116,7 +116,7 @@ namespace GaldaLin
 			this.btnOpenFile = new System.Windows.Forms.Button();
 			this.treeView1 = new System.Windows.Forms.TreeView();
 			this.btnVersion = new System.Windows.Forms.Button();
-			this.button1 = new System.Windows.Forms.Button();
+			this.btnViewPriorities = new System.Windows.Forms.Button();
 			this.groupBox1.SuspendLayout();
 			this.groupBox2.SuspendLayout();
 			this.groupBox3.SuspendLayout();
@@ -200,7 +200,7 @@ namespace GaldaLin
 			this.groupBox2.Controls.Add(this.btnViewInputConfig);
 			this.groupBox2.Controls.Add(this.btnViewCRC);
 			this.groupBox2.Controls.Add(this.btnViewSize);
-			this.groupBox2.Controls.Add(this.button1);
+			this.groupBox2.Controls.Add(this.btnViewPriorities);
 			this.groupBox2.Location = new System.Drawing.Point(248, 8);
 			this.groupBox2.Name = "groupBox2";
 			this.groupBox2.Size = new System.Drawing.Size(280, 144);
@@ -354,16 +354,16 @@ namespace GaldaLin
 			this.btnVersion.Size = new System.Drawing.Size(56, 24);
 			this.btnVersion.TabIndex = 27;
 			this.btnVersion.Text = "Version";
-			this.btnVersion.Click += new System.EventHandler(this.button1_Click);
+			this.btnVersion.Click += new System.EventHandler(this.btnVersion_Click);
 			// 
-			// button1
+			// btnViewPriorities
 			// 
-			this.button1.Location = new System.Drawing.Point(8, 72);
-			this.button1.Name = "button1";
-			this.button1.Size = new System.Drawing.Size(72, 24);
-			this.button1.TabIndex = 29;
-			this.button1.Text = "Priorities";
-			this.button1.Click += new System.EventHandler(this.ViewButtons_Click);
+			this.btnViewPriorities.Location = new System.Drawing.Point(8, 72);
+			this.btnViewPriorities.Name = "btnViewPriorities";
+			this.btnViewPriorities.Size = new System.Drawing.Size(72, 24);
+			this.btnViewPriorities.TabIndex = 29;
+			this.btnViewPriorities.Text = "Priorities";
+			this.btnViewPriorities.Click += new System.EventHandler(this.ViewButtons_Click);
 			// 
 			// frmDebug
 			// 
@@ -537,7 +537,7 @@ namespace GaldaLin
 			this.treeView1.Width = this.Width - this.treeView1.Left - 10;
 		}
 		//Gets Version of configuration from device
-		private void button1_Click(object sender, System.EventArgs e)
+		private void btnVersion_Click(object sender, System.EventArgs e)
 		{
 			try
 			{

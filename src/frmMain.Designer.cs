@@ -26,27 +26,27 @@ namespace GaldaLin
 			System.Resources.ResourceManager resources = new System.Resources.ResourceManager(typeof(frmMain));
 			this.pictureBox1 = new System.Windows.Forms.PictureBox();
 			this.mainMenu1 = new System.Windows.Forms.MainMenu();
-			this.menuItem1 = new System.Windows.Forms.MenuItem();
+			this.mnuFile = new System.Windows.Forms.MenuItem();
 			this.mnuOpen = new System.Windows.Forms.MenuItem();
 			this.mnuSave = new System.Windows.Forms.MenuItem();
 			this.mnuSaveAs = new System.Windows.Forms.MenuItem();
 			this.menuItem2 = new System.Windows.Forms.MenuItem();
 			this.mnuExit = new System.Windows.Forms.MenuItem();
-			this.menuItem6 = new System.Windows.Forms.MenuItem();
-			this.menuItem7 = new System.Windows.Forms.MenuItem();
+			this.mnuView = new System.Windows.Forms.MenuItem();
+			this.mnuLayout = new System.Windows.Forms.MenuItem();
 			this.mnuLOSmall = new System.Windows.Forms.MenuItem();
 			this.mnuLOMedium = new System.Windows.Forms.MenuItem();
 			this.mnuLOLarge = new System.Windows.Forms.MenuItem();
-			this.menuItem3 = new System.Windows.Forms.MenuItem();
+			this.mnuProgram = new System.Windows.Forms.MenuItem();
 			this.mnuTransfer = new System.Windows.Forms.MenuItem();
 			this.mnuClone = new System.Windows.Forms.MenuItem();
 			this.mnuExtract = new System.Windows.Forms.MenuItem();
 			this.mnOptions = new System.Windows.Forms.MenuItem();
 			this.mnOpenTemplates = new System.Windows.Forms.MenuItem();
-			this.mnuViewManual0 = new System.Windows.Forms.MenuItem();
+			this.mnuHelp = new System.Windows.Forms.MenuItem();
 			this.mnuViewInstallGuide = new System.Windows.Forms.MenuItem();
 			this.mnuViewSoftwareGuide = new System.Windows.Forms.MenuItem();
-			this.menuItem5 = new System.Windows.Forms.MenuItem();
+			this.mnuPrintHelp = new System.Windows.Forms.MenuItem();
 			this.mnuVersionNumber = new System.Windows.Forms.MenuItem();
 			this.menuItem4 = new System.Windows.Forms.MenuItem();
 			this.mnuAbout = new System.Windows.Forms.MenuItem();
@@ -232,22 +232,22 @@ namespace GaldaLin
 			// mainMenu1
 			// 
 			this.mainMenu1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					   this.menuItem1,
-																					   this.menuItem6,
-																					   this.menuItem3,
+																					   this.mnuFile,
+																					   this.mnuView,
+																					   this.mnuProgram,
 																					   this.mnOptions,
-																					   this.mnuViewManual0});
+																					   this.mnuHelp});
 			// 
-			// menuItem1
+			// mnuFile
 			// 
-			this.menuItem1.Index = 0;
-			this.menuItem1.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.mnuFile.Index = 0;
+			this.mnuFile.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					  this.mnuOpen,
 																					  this.mnuSave,
 																					  this.mnuSaveAs,
 																					  this.menuItem2,
 																					  this.mnuExit});
-			this.menuItem1.Text = "File";
+			this.mnuFile.Text = "File";
 			// 
 			// mnuOpen
 			// 
@@ -280,21 +280,21 @@ namespace GaldaLin
 			this.mnuExit.Text = "Exit";
 			this.mnuExit.Click += new System.EventHandler(this.mnuExit_Click);
 			// 
-			// menuItem6
+			// mnuView
 			// 
-			this.menuItem6.Index = 1;
-			this.menuItem6.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
-																					   this.menuItem7});
-			this.menuItem6.Text = "View";
+			this.mnuView.Index = 1;
+			this.mnuView.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+																					   this.mnuLayout});
+			this.mnuView.Text = "View";
 			// 
-			// menuItem7
+			// mnuLayout
 			// 
-			this.menuItem7.Index = 0;
-			this.menuItem7.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.mnuLayout.Index = 0;
+			this.mnuLayout.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					   this.mnuLOSmall,
 																					   this.mnuLOMedium,
 																					   this.mnuLOLarge});
-			this.menuItem7.Text = "Layout";
+			this.mnuLayout.Text = "Layout";
 			// 
 			// mnuLOSmall
 			// 
@@ -317,14 +317,14 @@ namespace GaldaLin
 			this.mnuLOLarge.Text = "Large";
 			this.mnuLOLarge.Click += new System.EventHandler(this.mnuLayoutSize_Click);
 			// 
-			// menuItem3
+			// mnuProgram
 			// 
-			this.menuItem3.Index = 2;
-			this.menuItem3.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.mnuProgram.Index = 2;
+			this.mnuProgram.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																					   this.mnuTransfer,
 																					   this.mnuClone,
 																					   this.mnuExtract});
-			this.menuItem3.Text = "Program";
+			this.mnuProgram.Text = "Program";
 			// 
 			// mnuTransfer
 			// 
@@ -360,17 +360,17 @@ namespace GaldaLin
 			this.mnOpenTemplates.Text = "Profiles...";
 			this.mnOpenTemplates.Click += new System.EventHandler(this.mnOpenTemplates_Click);
 			// 
-			// mnuViewManual0
+			// mnuHelp
 			// 
-			this.mnuViewManual0.Index = 4;
-			this.mnuViewManual0.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
+			this.mnuHelp.Index = 4;
+			this.mnuHelp.MenuItems.AddRange(new System.Windows.Forms.MenuItem[] {
 																							this.mnuViewInstallGuide,
 																							this.mnuViewSoftwareGuide,
-																							this.menuItem5,
+																							this.mnuPrintHelp,
 																							this.mnuVersionNumber,
 																							this.menuItem4,
 																							this.mnuAbout});
-			this.mnuViewManual0.Text = "Help";
+			this.mnuHelp.Text = "Help";
 			// 
 			// mnuViewInstallGuide
 			// 
@@ -384,11 +384,11 @@ namespace GaldaLin
 			this.mnuViewSoftwareGuide.Text = "View Configuration Software Guide";
 			this.mnuViewSoftwareGuide.Click += new System.EventHandler(this.mnuViewSoftwareGuide_Click);
 			// 
-			// menuItem5
+			// mnuPrintHelp
 			// 
-			this.menuItem5.Index = 2;
-			this.menuItem5.Text = "Print Help";
-			this.menuItem5.Click += new System.EventHandler(this.menuItem5_Click);
+			this.mnuPrintHelp.Index = 2;
+			this.mnuPrintHelp.Text = "Print Help";
+			this.mnuPrintHelp.Click += new System.EventHandler(this.mnuPrintHelp_Click);
 			// 
 			// mnuVersionNumber
 			// 

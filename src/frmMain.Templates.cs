@@ -102,11 +102,11 @@ namespace GaldaLin
 			}
 
 			// Reapplies the checked layout size so the newly loaded inputs are scaled to match it.
-			for(int i = 0; i < menuItem7.MenuItems.Count;i ++)
+			for(int i = 0; i < mnuLayout.MenuItems.Count;i ++)
 			{
-				if(menuItem7.MenuItems[i].Checked)
+				if(mnuLayout.MenuItems[i].Checked)
 				{
-					mnuLayoutSize_Click(menuItem7.MenuItems[i], new EventArgs());
+					mnuLayoutSize_Click(mnuLayout.MenuItems[i], new EventArgs());
 					break;
 				}
 			}
@@ -138,7 +138,7 @@ namespace GaldaLin
 		{
 		}
 
-		private void menuItem5_Click(object sender, System.EventArgs e)
+		private void mnuPrintHelp_Click(object sender, System.EventArgs e)
 		{
 			
 			XMLPrintDocument pd = new XMLPrintDocument(txr, inputs);
@@ -187,11 +187,11 @@ namespace GaldaLin
 			((MenuItem)sender).Checked = true;
 			templateIndex = ((MenuItem)sender).Index;
 
-			for(int i = 0; i < menuItem7.MenuItems.Count;i ++)
+			for(int i = 0; i < mnuLayout.MenuItems.Count;i ++)
 			{
-				if(menuItem7.MenuItems[i].Checked)
+				if(mnuLayout.MenuItems[i].Checked)
 				{
-					mnuLayoutSize_Click(menuItem7.MenuItems[i], new EventArgs());
+					mnuLayoutSize_Click(mnuLayout.MenuItems[i], new EventArgs());
 					break;
 				}
 			}

@@ -25,14 +25,14 @@ namespace GaldaLin{
 		private System.Windows.Forms.Button btnOK;
 		private System.Windows.Forms.PictureBox pictureBox1;
 		private System.Windows.Forms.MainMenu mainMenu1;
-		private System.Windows.Forms.MenuItem menuItem1;
-		private System.Windows.Forms.MenuItem menuItem3;
+		private System.Windows.Forms.MenuItem mnuFile;
+		private System.Windows.Forms.MenuItem mnuProgram;
 		private System.Windows.Forms.MenuItem mnuOpen;
 		private System.Windows.Forms.MenuItem menuItem4;
 		private System.Windows.Forms.MenuItem mnuSaveAs;
 		private System.Windows.Forms.MenuItem mnuExit;
 		private System.Windows.Forms.MenuItem mnuTransfer;
-		private System.Windows.Forms.MenuItem mnuViewManual0;
+		private System.Windows.Forms.MenuItem mnuHelp;
 		private System.Windows.Forms.MenuItem mnuClone;
 		private System.Windows.Forms.MenuItem mnuAbout;
 		private System.Windows.Forms.ToolTip toolTip1;
@@ -147,7 +147,7 @@ namespace GaldaLin{
 		private System.Windows.Forms.RadioButton btnMomentary;
 		private System.Windows.Forms.RadioButton btn8sec;
 		private System.Windows.Forms.MenuItem mnuVersionNumber;
-		private System.Windows.Forms.MenuItem menuItem5;
+		private System.Windows.Forms.MenuItem mnuPrintHelp;
 		private System.Windows.Forms.MenuItem mnOptions;
 		private System.Windows.Forms.MenuItem mnOpenTemplates;
 		private System.Windows.Forms.Label label1;
@@ -166,8 +166,8 @@ namespace GaldaLin{
 		private System.Windows.Forms.CheckBox btnSW8_Off;
 		private System.Windows.Forms.CheckBox btnSW6_Off;
 		private System.Windows.Forms.CheckBox btnSW7_Off;
-		private System.Windows.Forms.MenuItem menuItem6;
-		private System.Windows.Forms.MenuItem menuItem7;
+		private System.Windows.Forms.MenuItem mnuView;
+		private System.Windows.Forms.MenuItem mnuLayout;
 		private System.Windows.Forms.MenuItem mnuLOMedium;
 		private System.Windows.Forms.MenuItem mnuLOLarge;
 		private System.Windows.Forms.MenuItem mnuLOSmall;

@@ -55,7 +55,7 @@ namespace GaldaLin.Tests
 			{
 				debug.Show();
 				Ui.Get<Button>(debug, "btnBuild").PerformClick();
-				Ui.Get<Button>(debug, "button1").PerformClick();
+				Ui.Get<Button>(debug, "btnViewPriorities").PerformClick();
 				// 13 inputs: the priorities follow the 20-byte header and 13 * 6 config bytes
 				Assert.Equal(new object[] { "0062 : 01 02 03 04 05 06 07 08 09 0A 0B 0C 0D " }, Ui.Get<ListBox>(debug, "listBox1").Items.Cast<object>());
 			}
