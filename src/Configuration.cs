@@ -276,7 +276,6 @@ namespace GaldaLin
 		public void ParseAsTree(TreeView treeview, Inputs inputs, InputXmlReader ixr)
 		{
 			byte[] Inpconfig = new byte[6];
-			int OpsStart = (cBytes[12] << 8) + cBytes[13];
 			try
 			{
 				treeview.Nodes.Clear();
@@ -300,10 +299,10 @@ namespace GaldaLin
 						// The operation count of a state is the difference to the next state's
 						// pointer while that lies inside the state table; the final state entry
 						// is bounded by the end of the operations table, where the TA table starts.
-						int iNextPtr = ((Start + 2) < OpsStart) ? (cBytes[Start + 2] << 8) + cBytes[Start + 3] : TAStart - OpsStart;
+						int iNextPtr = ((Start + 2) < OperationStart) ? (cBytes[Start + 2] << 8) + cBytes[Start + 3] : TAStart - OperationStart;
 						int numOps = iNextPtr - iOpsPtr;
 						byte[] theOps = new byte[numOps];
-						Array.Copy(cBytes,iOpsPtr + OpsStart,theOps,0,numOps);
+						Array.Copy(cBytes,iOpsPtr + OperationStart,theOps,0,numOps);
 						n1.Nodes.Add("Op" + ss.ToString() + " : " + HexString(theOps));
 						Start += 2;
 					}
@@ -327,31 +326,31 @@ namespace GaldaLin
 				case "InputConfig":
 					// Each table runs from its own start offset to the next table's start offset,
 					// both read from the header. The TA table runs to MaxAddress.
-					this.ViewIt((cBytes[6] << 8) + cBytes[7],
-						(cBytes[8] << 8) + cBytes[9],
+					this.ViewIt(InputConfigStart,
+						InputPriorityStart,
 						6,
 						l);
 					break;
 				case "Priorities":
-					this.ViewIt((cBytes[8] << 8) + cBytes[9],
-						(cBytes[10] << 8) + cBytes[11],
+					this.ViewIt(InputPriorityStart,
+						InputStateStart,
 						16,
 						l);
 					break;
 				case "Input States":
-					this.ViewIt((cBytes[10] << 8) + cBytes[11],
-						(cBytes[12] << 8) + cBytes[13],
+					this.ViewIt(InputStateStart,
+						OperationStart,
 						16,
 						l);
 					break;
 				case "Operations":
-					this.ViewIt((cBytes[12] << 8) + cBytes[13],
-						(cBytes[14] << 8) + cBytes[15],
+					this.ViewIt(OperationStart,
+						TAStart,
 						16,
 						l);
 					break;
 				case "TA" :
-					this.ViewIt((cBytes[14] << 8) + cBytes[15],
+					this.ViewIt(TAStart,
 						MaxAddress,
 						16,
 						l);
@@ -684,7 +683,7 @@ namespace GaldaLin
 			int crc_calc = 0;
 			// Same CRC as CRC(), but over the bytes read back from the device rather than the
 			// local buffer.
-			for (i=6;i<a;i++) crc_calc = (crc_calc >> 8) ^ CalcEntry((byte) ((byte) (crc_calc & 0xff) ^ x[i]));
+			for (i=6;i<a;i++) crc_calc = (crc_calc >> 8) ^ CalcEntry((byte) ((crc_calc & 0xff) ^ x[i]));
 			lstResults.Items.Insert(0,"CrcIn :" + c.ToString("X"));
 			lstResults.Refresh();
 			lstResults.Items.Insert(0,"Crc calc :" + crc_calc.ToString("X"));
@@ -742,7 +741,7 @@ namespace GaldaLin
 			}
 			int crc_calc = 0;
 			for (i=6;i<a;i++) crc_calc = (crc_calc >> 8) ^ 
-									CalcEntry((byte) ((byte) (crc_calc & 0xff) ^ x[i]));
+									CalcEntry((byte) ((crc_calc & 0xff) ^ x[i]));
 			if (crc_calc != c) throw new CommException("CRC error");
 		}
 
@@ -926,7 +925,7 @@ namespace GaldaLin
 			Array.Copy(TN,0,cBytes,this.MaxAddress + 1,TN.Length);
 			this.MaxAddress = this.MaxAddress + TN.Length + 1;
 
-			// Pack TPCPS
+			// Pack the size and CRC into the header
 			cBytes[4] = (byte) (MaxAddress >> 8);
 			cBytes[5] = (byte) (MaxAddress & 0xff);
 			int ci = CRC();
@@ -1050,7 +1049,7 @@ namespace GaldaLin
 			// =============================================================================
 			FileVersionInfo fileVersionInfo =
 				FileVersionInfo.GetVersionInfo(Application.StartupPath + @"\GaldaLin.exe");
-			string version = fileVersionInfo.FileVersion.ToString();
+			string version = fileVersionInfo.FileVersion;
 			byte[] appVersion = new byte[version.Length];
 			int ai=0;
 			foreach(char c in version) appVersion[ai++] = (byte) c;
@@ -1080,7 +1079,7 @@ namespace GaldaLin
 			Array.Copy(taN,0,cBytes,this.MaxAddress,TA_TEMPLATE_NAME_SIZE);
 			this.MaxAddress = this.MaxAddress + TA_TEMPLATE_NAME_SIZE;
 
-			// Pack TPCPS
+			// Pack the size and CRC into the header
 			cBytes[4] = (byte) (MaxAddress >> 8);
 			cBytes[5] = (byte) (MaxAddress & 0xff);
 			int ci = CRC();

@@ -16,7 +16,7 @@ namespace GaldaLin
 			xx = n.SelectNodes("Setting");
 			foreach(XmlNode x in xx)
 			{
-				string xn = ((System.Xml.XmlNode) x.Attributes["name"]).Value;
+				string xn = x.Attributes["name"].Value;
 				string xv =XmlCommon.GetNodeValue(x);
 				Type t = i.GetType();
 				// A setting that is no field here (a file from another version) is skipped.
@@ -65,14 +65,14 @@ namespace GaldaLin
 
 			foreach(XmlNode x in xx)
 			{
-				i =inputs[((System.Xml.XmlNode) x.Attributes["name"]).Value];
+				i =inputs[x.Attributes["name"].Value];
 				if (i!=null)
 				{
 					SetSettings(x,i);
 				}
 				else
-					if (((System.Xml.XmlNode) x.Attributes["name"]).Value!="SPARE")
-					MessageBox.Show("Unable to configure button "+((System.Xml.XmlNode) x.Attributes["name"]).Value, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+					if (x.Attributes["name"].Value!="SPARE")
+					MessageBox.Show("Unable to configure button "+x.Attributes["name"].Value, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
 			}
 			SetSettings(xmldoc.SelectSingleNode("GaldaLin/System"),characterization);
 		}

@@ -195,7 +195,7 @@ namespace GaldaLin
 						ref RequiredSize,
 						0);
 
-					DetailDataSize = (int) RequiredSize;
+					DetailDataSize = RequiredSize;
 					DetailDataBuffer = new byte[RequiredSize];
 					// The detail structure begins with its own size field. That field is written
 					// before the second call fills the rest of the buffer.
@@ -211,7 +211,7 @@ namespace GaldaLin
 					ASCIIEncoding ASCIIStr =new ASCIIEncoding();
 					// The device path follows the 4-byte leading size field. For example, with
 					// RequiredSize 60, bytes 4 to 59 (56 bytes) are decoded as the path.
-					TempTest= ASCIIStr.GetString(DetailDataBuffer,4, (int)RequiredSize-4);
+					TempTest= ASCIIStr.GetString(DetailDataBuffer,4, RequiredSize-4);
 					// Shared read and write access lets the device be opened while other handles
 					// to it are open.
 					HIDHandle = CreateFile(TempTest,	// Path

@@ -63,7 +63,7 @@ namespace GaldaLin
 		/// Layout size the control is currently drawn at. mnuLayoutSize_Click sets it to 1, 1.5 or
 		/// 2, and it starts at 1.
 		/// </summary>
-		float scale = (float)1.0;
+		float scale = 1.0f;
 		public Input()
 		{
 		}

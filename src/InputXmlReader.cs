@@ -57,9 +57,8 @@ namespace GaldaLin
 			{
 				this.xmldoc.Load(fileName);
 			}
-			catch(Exception ex)
+			catch
 			{
-				string s=ex.Message;
 			}
 		}
 
@@ -102,9 +101,8 @@ namespace GaldaLin
 		/// </summary>
 		ControlPropertyPair ParseControlAttribute(string s, object i)
 		{
-			string LocalString=s;
 			ControlPropertyPair v;
-			string[] ss =LocalString.Split(':');
+			string[] ss =s.Split(':');
 			if (ss.GetLength(0)>1)
 			{
 				if(ss[0]=="System")
@@ -170,10 +168,10 @@ namespace GaldaLin
 				switch(x.Name)
 				{
 					case "if":
-					string controlName=((System.Xml.XmlNode) x.Attributes["control"]).Value;
+					string controlName=x.Attributes["control"].Value;
 					v=ParseControlAttribute(controlName,i);
 
-					string expected=((System.Xml.XmlNode) x.Attributes["value"]).Value;
+					string expected=x.Attributes["value"].Value;
 
 					Type controlType = v.Control.GetType();
 					if (Convert.ToBoolean(controlType.GetField(v.Property).GetValue(v.Control))== Convert.ToBoolean(expected))
@@ -181,16 +179,16 @@ namespace GaldaLin
 					continue;
 
 					case "case":
-					controlName=((System.Xml.XmlNode) x.Attributes["control"]).Value;
+					controlName=x.Attributes["control"].Value;
 					v=ParseControlAttribute(controlName,i);
 
-					expected=((System.Xml.XmlNode) x.Attributes["value"]).Value;
+					expected=x.Attributes["value"].Value;
 					string oper="";
 					try
 					{
 						// A missing oper attribute throws here. The catch leaves oper as "", which
 						// means an equality test.
-						oper=((System.Xml.XmlNode) x.Attributes["oper"]).Value;
+						oper=x.Attributes["oper"].Value;
 					}
 					catch
 					{
@@ -208,10 +206,10 @@ namespace GaldaLin
 					continue;
 
 					case "command":
-					controlName=((System.Xml.XmlNode) x.Attributes["control"]).Value;
+					controlName=x.Attributes["control"].Value;
 					v=ParseControlAttribute(controlName,i);
 
-					expected=((System.Xml.XmlNode) x.Attributes["value"]).Value;
+					expected=x.Attributes["value"].Value;
 					controlType = v.Control.GetType();
 						// The field is changed as a side effect while the template is being
 						// evaluated. Later nodes in the same walk see the new value.
@@ -224,7 +222,7 @@ namespace GaldaLin
 					string text = XmlCommon.GetNodeValue(x);
 					// Runs of separators produce empty tokens. These are filtered out below, so
 					// "1, 2" yields two entries.
-					string[] ws = text.Split(new char[] { ',',' ',Convert.ToChar(Keys.Tab),Convert.ToChar(Keys.LineFeed),Convert.ToChar(Keys.Return) } );
+					string[] ws = text.Split(new char[] { ',',' ','\t','\n','\r' } );
 					foreach(string ss in ws)
 					{
 						if (ss!="")
@@ -254,7 +252,7 @@ namespace GaldaLin
 			xx = n.SelectNodes("Default");
 			foreach(XmlNode x in xx)
 			{
-				string xn = ((System.Xml.XmlNode) x.Attributes["name"]).Value;
+				string xn = x.Attributes["name"].Value;
 				string xv = XmlCommon.GetNodeValue(x);
 
 				Type t = i.GetType();
@@ -264,7 +262,7 @@ namespace GaldaLin
 				
 		string GetClass(XmlNode n)
 		{
-			return (string)n.SelectSingleNode("class").FirstChild.Value;
+			return n.SelectSingleNode("class").FirstChild.Value;
 		}
 
 		bool GetVisible(XmlNode n)
@@ -398,7 +396,7 @@ namespace GaldaLin
 				i.Size = new Size(GetWidth(x),GetHeight(x));
 				// The button's Text is its name attribute. Inputs are indexed by it, and saved
 				// files use it as the key.
-				i.Text = ((System.Xml.XmlNode) x.Attributes["name"]).Value;
+				i.Text = x.Attributes["name"].Value;
 
 				string newcolor=GetColor(x);
 				if (newcolor!="")

@@ -45,7 +45,6 @@ namespace GaldaLin
 			SizeF  size                 = new SizeF();
 			bool   PageFull             = false;
 			float  headerHeight         = headerFont.GetHeight(ev.Graphics);
-			float  bodyHeight;
 			float  funcHeight;
 			float  confHeight;
 			float  textHeight           = printFont.GetHeight(ev.Graphics);

@@ -220,7 +220,7 @@ namespace GaldaLin
 					case "Small":
 						filename += "Galdalin1.jpg";
 						if(sizeScale > 1)
-							sizeScale = (float)(1/sizeScale);
+							sizeScale = 1/sizeScale;
 						newSize = 1;
 						mnuLOMedium.Checked = false;
 						mnuLOLarge.Checked = false;
@@ -238,7 +238,7 @@ namespace GaldaLin
 					case "Large":
 						filename += "Galdalin2_0.jpg";
 						if(sizeScale <= 2)
-							sizeScale = (float)(2/sizeScale);
+							sizeScale = 2/sizeScale;
 						newSize = 2;
 						mnuLOSmall.Checked = false;
 						mnuLOMedium.Checked = false;

@@ -243,7 +243,7 @@ namespace GaldaLin
 			}
 			catch(GaldaLinException cce)
 			{
-				MessageBox.Show(cce.InnerException.ToString(), cce.Message.ToString(), MessageBoxButtons.OK, MessageBoxIcon.Stop);
+				MessageBox.Show(cce.InnerException.ToString(), cce.Message, MessageBoxButtons.OK, MessageBoxIcon.Stop);
 				
 			}
 			finally
