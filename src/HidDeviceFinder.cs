@@ -207,14 +207,14 @@ namespace GaldaLin
 						ref RequiredSize,
 						0);
 
-					string TempTest=string.Empty;
+					string DevicePath=string.Empty;
 					ASCIIEncoding ASCIIStr =new ASCIIEncoding();
 					// The device path follows the 4-byte leading size field. For example, with
 					// RequiredSize 60, bytes 4 to 59 (56 bytes) are decoded as the path.
-					TempTest= ASCIIStr.GetString(DetailDataBuffer,4, RequiredSize-4);
+					DevicePath= ASCIIStr.GetString(DetailDataBuffer,4, RequiredSize-4);
 					// Shared read and write access lets the device be opened while other handles
 					// to it are open.
-					HIDHandle = CreateFile(TempTest,	// Path
+					HIDHandle = CreateFile(DevicePath,	// Path
 						GENERIC_READ | GENERIC_WRITE, // Access Mode
 						FILE_SHARE_READ | FILE_SHARE_WRITE, // Sharemode
 						0,
